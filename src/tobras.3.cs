@@ -472,6 +472,8 @@ namespace GeneXus.Programs {
                if ( StringUtil.StrCmp(A866ObrId, Z866ObrId) != 0 )
                {
                   /* Insert record */
+                  Gx_mode = "INS";
+                  AssignAttri("", false, "Gx_mode", Gx_mode);
                   GX_FocusControl = edtObrId_Internalname;
                   AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                   Insert1Q62( ) ;
@@ -493,6 +495,8 @@ namespace GeneXus.Programs {
                   else
                   {
                      /* Insert record */
+                     Gx_mode = "INS";
+                     AssignAttri("", false, "Gx_mode", Gx_mode);
                      GX_FocusControl = edtObrId_Internalname;
                      AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                      Insert1Q62( ) ;
