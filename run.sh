@@ -60,8 +60,12 @@ case "${1:-}" in
       CONNECTION="Host=127.0.0.1;Port=5432;Database=$DB;Username=obras;Password=obras"
       start
       trap stop EXIT
+      set +e
       OBRAS_URL="http://127.0.0.1:$PORT/tobras.aspx" GX_CONNECTION_DEFAULT="$CONNECTION" \
-         dotnet test tests/ObrasTests.csproj -nologo
+         dotnet test tests/ObrasTests.csproj -nologo | tee "$RUN/test.log"
+      status=${PIPESTATUS[0]}
+      sed -nE 's/.*Failed: *([0-9]+), Passed: *([0-9]+).*/\2 passed, \1 failed/p' "$RUN/test.log"
+      exit "$status"
       ;;
    *) echo "usage: $0 start|stop|test" >&2; exit 2 ;;
 esac
