@@ -224,7 +224,7 @@ namespace GeneXus.Http
 
    public class GXMeta
    {
-      internal readonly List<string[]> Items = new List<string[]>();
+      private readonly List<string[]> Items = new List<string[]>();
 
       public void addItem(string name, string content, int type)
       {
