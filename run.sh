@@ -6,6 +6,9 @@
 #   ./run.sh test    build, start a second instance on the database obras_test, run the tests
 set -euo pipefail
 cd "$(dirname "$0")"
+if [ "${1:-}" = test ]; then
+   PORT=8091 FCGI_PORT=9091 DB=obras_test
+fi
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-9000}
 DB=${DB:-obras}
@@ -55,9 +58,6 @@ case "${1:-}" in
    start) start ;;
    stop) stop ;;
    test)
-      export PORT=8091 FCGI_PORT=9091 DB=obras_test
-      RUN=$PWD/.run/$PORT
-      CONNECTION="Host=127.0.0.1;Port=5432;Database=$DB;Username=obras;Password=obras"
       start
       trap stop EXIT
       set +e
