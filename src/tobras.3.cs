@@ -469,6 +469,7 @@ namespace GeneXus.Programs {
             }
             else
             {
+               sMode62 = Gx_mode;
                if ( StringUtil.StrCmp(A866ObrId, Z866ObrId) != 0 )
                {
                   /* Insert record */
@@ -507,6 +508,10 @@ namespace GeneXus.Programs {
                      }
                   }
                }
+               AfterTrn( ) ;
+               Gx_mode = sMode62;
+               AssignAttri("", false, "Gx_mode", Gx_mode);
+               standaloneModal( ) ;
             }
          }
          AfterTrn( ) ;

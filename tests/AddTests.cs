@@ -48,6 +48,12 @@ namespace ObrasTests
          Assert.Equal("Otra", second["obrrazonso"]);
          Assert.Equal("19", second["obrdeparta"]);
          Assert.Equal(1.05m, second["obrporauc"]);
+
+         Assert.Equal("", page.Shown("OBRID"));
+         Assert.False(page.IsDisabled("BTN_GET"));
+         page.Press("GET", "OBRID=OB1").Press("ENTER", "OBRRAZONSO=Uno SA");
+         Assert.Contains("The record was updated", page.Messages);
+         Assert.Equal("Uno SA", Db.Row("OB1")["obrrazonso"]);
       }
 
       [Fact]
@@ -62,7 +68,7 @@ namespace ObrasTests
          Assert.Contains("Invalid number", page.Messages);
          Assert.Null(Db.Row("N1"));
 
-         page.Open(page.Link(",INS")).Press("ENTER", "OBRID=DUP", "OBRNRO=555");
+         page.Open(page.Link(",INS")).Press("GET", "OBRID=DUP").Press("ENTER", "OBRNRO=555");
          Assert.Contains("A record with that key already exists", page.Messages);
          Assert.Equal(1m, Db.Row("DUP")["obrnro"]);
       }

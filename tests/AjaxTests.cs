@@ -29,7 +29,8 @@ namespace ObrasTests
 
          JObject added = Json(page.Post("gxfullajaxEvt", page.With("OBRID=AJ1", "OBRNRO=9", "OBRPORAUC=1,5", "_EventName=EENTER.")));
          Assert.Contains("The record was added", Messages(added));
-         Assert.Equal("INS", (string)added["gxValues"]["Gx_mode"]);
+         Assert.Equal("", (string)added["gxValues"]["Gx_mode"]);
+         Assert.Equal("1", (string)added["gxProps"]["BTN_GET"]["Enabled"]);
          Assert.NotNull(added["gxHiddens"]["hsh"]);
          Assert.Equal(9m, Db.Row("AJ1")["obrnro"]);
          Assert.Equal(1.5m, Db.Row("AJ1")["obrporauc"]);
