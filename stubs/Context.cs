@@ -62,7 +62,6 @@ namespace GeneXus.Application
       private readonly JObject attributes = new JObject();
       private readonly JObject properties = new JObject();
       private readonly JObject hiddens = new JObject();
-      private readonly List<string> urls = new List<string>();
       private string redirectTo = "";
 
       public GxContext() : this(System.Threading.Interlocked.Increment(ref lastHandle), new List<IGxDataStore>(), System.Web.HttpContext.Current)
@@ -92,7 +91,6 @@ namespace GeneXus.Application
       public short wbGlbDoneStart { get; set; }
       public bool OutputEnabled { get; set; }
       public bool AjaxRequest { get; set; }
-      public string Theme { get; private set; }
 
       public IGxDataStore GetDataStore(string name)
       {
@@ -149,9 +147,9 @@ namespace GeneXus.Application
          return GxMessages.Get(id).Replace("%1", arg);
       }
 
+      /* The page of this stand-in uses no theme and keeps no history of addresses. */
       public void SetDefaultTheme(string theme)
       {
-         Theme = theme;
       }
 
       public bool isAjaxRequest()
@@ -177,7 +175,6 @@ namespace GeneXus.Application
 
       public void PushCurrentUrl()
       {
-         urls.Add(HttpContext.Request.RawUrl);
       }
 
       public bool WillRedirect()

@@ -116,14 +116,11 @@ namespace GeneXus.Data
 
 namespace GeneXus.Cache
 {
-   /* Remembers when each table was last updated; this stand-in caches no query results. */
+   /* This stand-in caches no query results, so an updated table has nothing to invalidate. */
    public class SmartCacheProvider
    {
-      private readonly Dictionary<string, DateTime> updated = new Dictionary<string, DateTime>();
-
       public void SetUpdated(string table)
       {
-         updated[table] = DateTime.UtcNow;
       }
    }
 }
