@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web;
@@ -6,6 +5,7 @@ using GeneXus.Application;
 using GeneXus.Data;
 using GeneXus.Encryption;
 using GeneXus.Programs;
+using GeneXus.Web.Security;
 using Xunit;
 
 namespace ObrasTests
@@ -13,7 +13,7 @@ namespace ObrasTests
    /* Another program that holds a request for tobras.aspx runs the form inside it. */
    public class ExecuteTests
    {
-      private readonly string session = Crypto.Encrypt64(Guid.NewGuid().ToString("N"), Crypto.GetServerKey());
+      private readonly string session = SessionKey.NewCookieValue();
       private readonly List<IGxDataStore> stores = Stores();
 
       /* Read before a request exists: Mono reads the configuration of a request from its site. */
@@ -45,8 +45,7 @@ namespace ObrasTests
          Assert.Contains("<title>Obras</title>", blank);
          Assert.Contains("name=\"OBRNRO\" value=\"0\"", blank);
 
-         string plain = "tobras.aspx?viewer,B2";
-         string viewer = Call(Crypto.UriEncrypt64(plain + Crypto.CheckSum(plain, 6), Crypto.Decrypt64(session, Crypto.GetServerKey())));
+         string viewer = Call(FormPage.Link("viewer,B2", Crypto.Decrypt64(session, Crypto.GetServerKey())));
          Assert.Contains("name=\"OBRNRO\" value=\"2\" disabled", viewer);
          Assert.Contains("value=\"Razon B2\"", viewer);
       }

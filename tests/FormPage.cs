@@ -51,8 +51,13 @@ namespace ObrasTests
       /* A link to the form with parameters, encrypted with this session's key. */
       public string Link(string parms)
       {
+         return Link(parms, Crypto.Decrypt64(SessionCookie.Value, ServerKey));
+      }
+
+      public static string Link(string parms, string sessionKey)
+      {
          string plain = "tobras.aspx?" + parms;
-         return Crypto.UriEncrypt64(plain + Crypto.CheckSum(plain, 6), Crypto.Decrypt64(SessionCookie.Value, ServerKey));
+         return Crypto.UriEncrypt64(plain + Crypto.CheckSum(plain, 6), sessionKey);
       }
 
       public FormPage Open(string query = "")
