@@ -1,10 +1,11 @@
 /*
  * Stand-in for the runtime's web objects (not served by any registry here). GXDataArea is the
  * IHttpHandler that the host calls: it attaches the request to the context, starts a session
- * (the cookie GX_SESSION_ID) when a GET comes without one, and runs webExecute; a request whose
- * first URL parameter is gxfullajaxEvt or gxajaxEvt instead runs the handler that the posted
- * event's metadata names and answers JSON. GXMasterPage, GXWebForm and GXMeta are the page around
- * a data area.
+ * (the cookie GX_SESSION_ID) when a GET comes without a valid one, drops an invalid one from
+ * any other request, and runs webExecute; a request whose first URL parameter is gxfullajaxEvt
+ * or gxajaxEvt instead runs the handler that the posted event's metadata names and answers JSON,
+ * unless the handler refused it. GXMasterPage, GXWebForm and GXMeta are the page around a data
+ * area.
  */
 using System;
 using System.Collections.Generic;
@@ -38,8 +39,11 @@ namespace GeneXus.Http
       public void ProcessRequest(HttpContext httpContext)
       {
          context.HttpContext = httpContext;
-         if (context.GetCookie("GX_SESSION_ID").Length == 0 && context.GetRequestMethod() == "GET")
+         string session = context.GetCookie("GX_SESSION_ID");
+         if (context.GetRequestMethod() == "GET" && !SessionKey.IsValid(session))
             context.SetCookie("GX_SESSION_ID", SessionKey.NewCookieValue());
+         else if (session.Length > 0 && !SessionKey.IsValid(session))
+            context.SetCookie("GX_SESSION_ID", "");
          string first = GetFirstPar("");
          if (first == "gxfullajaxEvt" || first == "gxajaxEvt")
             ExecuteAjaxEvent(first == "gxfullajaxEvt");
@@ -73,6 +77,11 @@ namespace GeneXus.Http
             field.SetValue(this, Convert.ChangeType(cgiGet((string)iparm["fld"]), field.FieldType));
          }
          GetType().GetMethod((string)metadata["handler"], BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(this, null);
+         if (context.HttpContext.Response.StatusCode >= 400)
+         {
+            cleanup();
+            return;
+         }
          context.HttpContext.Response.ContentType = "application/json";
          context.OutputEnabled = true;
          context.WriteHtmlText(context.getJSONResponse());

@@ -68,7 +68,7 @@ namespace GeneXus.Utils
       public static string NToC(decimal value, int length, int dec, string decSep, string thousandSep)
       {
          NumberFormatInfo nfi = new NumberFormatInfo { NumberDecimalSeparator = decSep, NumberGroupSeparator = thousandSep, NegativeSign = "-" };
-         return Math.Round(value, dec).ToString((thousandSep.Length > 0 ? "N" : "F") + dec, nfi).PadLeft(length);
+         return Math.Round(value, dec, MidpointRounding.AwayFromZero).ToString((thousandSep.Length > 0 ? "N" : "F") + dec, nfi).PadLeft(length);
       }
 
       public static string Str(decimal value, int length, int dec)
@@ -297,6 +297,12 @@ namespace GeneXus.WebControls
          return enabled == 0 ? " disabled" : "";
       }
 
+      /* A disabled control is not posted: a hidden field posts its value in its place. */
+      private static string PostedWhenDisabled(string name, string value, int enabled)
+      {
+         return enabled == 0 ? "<input type=\"hidden\" name=\"" + Enc(name) + "\" value=\"" + Enc(value) + "\"/>" : "";
+      }
+
       public static bool gx_redirect(IGxContext context)
       {
          if (!context.WillRedirect())
@@ -318,7 +324,7 @@ namespace GeneXus.WebControls
 
       public static void gx_single_line_edit(IGxContext context, string name, string value, int enabled)
       {
-         context.WriteHtmlText("<input type=\"text\" id=\"" + Enc(name) + "\" name=\"" + Enc(name) + "\" value=\"" + Enc(value) + "\"" + Disabled(enabled) + "/>");
+         context.WriteHtmlText("<input type=\"text\" id=\"" + Enc(name) + "\" name=\"" + Enc(name) + "\" value=\"" + Enc(value) + "\"" + Disabled(enabled) + "/>" + PostedWhenDisabled(name, value, enabled));
       }
 
       public static void gx_combobox_ctrl1(IGxContext context, GXCombobox combo, string name, string value, int enabled)
@@ -326,7 +332,7 @@ namespace GeneXus.WebControls
          context.WriteHtmlText("<select id=\"" + Enc(name) + "\" name=\"" + Enc(name) + "\"" + Disabled(enabled) + ">");
          foreach (string[] item in combo.Items)
             context.WriteHtmlText("<option value=\"" + Enc(item[0]) + "\"" + (item[0] == value ? " selected" : "") + ">" + HttpUtility.HtmlEncode(item[1]) + "</option>");
-         context.WriteHtmlText("</select>");
+         context.WriteHtmlText("</select>" + PostedWhenDisabled(name, value, enabled));
       }
 
       /* A button posts _EventName = "E" + its event + "." */

@@ -73,10 +73,13 @@ namespace ObrasTests
       }
 
       [Fact]
-      public void AjaxRequestsWithoutAValidSessionGetNoData()
+      public void AjaxRequestsWithoutAValidSessionOrHashGetNoData()
       {
          Db.Reset("A1");
          FormPage page = new FormPage().Open();
+         HttpResponseMessage altered = page.Post("gxfullajaxEvt", page.With("Mode=UPD", "_EventName=EENTER."));
+         Assert.Equal(HttpStatusCode.Forbidden, altered.StatusCode);
+         Assert.DoesNotContain("gxHiddens", altered.Content.ReadAsStringAsync().Result);
          page.SessionCookie.Expired = true;
 
          foreach (HttpResponseMessage rsp in new[] {

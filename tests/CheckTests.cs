@@ -20,8 +20,9 @@ namespace ObrasTests
          Db.Reset("A1", "B2");
          FormPage page = new FormPage().Open();
 
-         page.Press("CHECK", "OBRID=CK1", "OBRESTADO=12");
+         page.Press("CHECK", "OBRID=CK1", "OBRESTADO=12", "OBRPORAUC=1,125");
          Assert.Contains("Invalid number", page.Messages);
+         Assert.Equal("1,13", page.Shown("OBRPORAUC"));
 
          page.Open(page.Link(",INS")).Press("CHECK", "OBRID=A1", "OBRNRO=9");
          Assert.Contains("A record with that key already exists", page.Messages);
