@@ -352,6 +352,7 @@ namespace GeneXus.Programs {
             sMode62 = Gx_mode;
             Gx_mode = "DSP";
             AssignAttri("", false, "Gx_mode", Gx_mode);
+            AnyError = 0;
             Load1Q62( ) ;
             if ( AnyError == 1 )
             {
@@ -470,7 +471,14 @@ namespace GeneXus.Programs {
             else
             {
                sMode62 = Gx_mode;
-               if ( StringUtil.StrCmp(A866ObrId, Z866ObrId) != 0 )
+               if ( IsDlt( ) )
+               {
+                  GX_msglist.addItem(context.GetMessage( "GXM_keynfound", ""), "PrimaryKeyNotFound", 1, "OBRID");
+                  AnyError = 1;
+                  GX_FocusControl = edtObrId_Internalname;
+                  AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
+               }
+               else if ( StringUtil.StrCmp(A866ObrId, Z866ObrId) != 0 )
                {
                   /* Insert record */
                   Gx_mode = "INS";

@@ -85,6 +85,11 @@ namespace GeneXus.Programs
 
       protected void DrawControls( )
       {
+         /* The Enter key presses the first submit button of the form: Confirm, when it can be pressed */
+         if ( ( bttBtn_enter_Visible != 0 ) && ( bttBtn_enter_Enabled != 0 ) )
+         {
+            context.WriteHtmlText( "<button type=\"submit\" name=\"_EventName\" value=\"EENTER.\" style=\"position:absolute;left:-9999px\" tabindex=\"-1\" aria-hidden=\"true\"></button>") ;
+         }
          /* Table start */
          context.WriteHtmlText( "<table id=\""+tblTable1_Internalname+"\"><tr><td>") ;
          GxWebStd.gx_button_ctrl( context, bttBtn_first_Internalname, "First", "FIRST", bttBtn_first_Visible, 1) ;
@@ -365,6 +370,7 @@ namespace GeneXus.Programs
       {
          A866ObrId = "";
          AssignAttri("", false, "A866ObrId", A866ObrId);
+         Z866ObrId = "";
          InitializeNonKey1Q62( ) ;
       }
 

@@ -13,7 +13,7 @@ namespace ObrasTests
          page.Press("ENTER", "OBRID=ob1", "OBRNRO=123456789012", "OBRESTADO=3", "OBRDIRECCO=Calle 1", "OBRNROEMPR=E-77",
             "OBRNROCONT=12345678901234", "OBRTIPOAPO=99999", "OBRTIPOCON=123", "OBRRAZONSO=Razón S.A.", "OBRDIRECCT=Av. 2",
             "OBRTELTIT=099 123", "OBRFAXTIT=2900", "OBRCODAPOR=7", "OBRTIPOVEN=42", "OBRCIUUTIT=9999999999", "OBRFORMA=5",
-            "OBRDIGCONT=8", "OBRDEPARTA=16", "OBRPINFOCE=PIN", "OBREMAIL=a@b.uy", "OBRPERCONT=Ana", "OBRPORAUC=12,5",
+            "OBRDIGCONT=8", "OBRDEPARTA=16", "OBRPINFOCE=PIN", "OBREMAIL=Ana <a@b.uy>", "OBRPERCONT=Ana", "OBRPORAUC=12,5",
             "OBRPORCCM=999,99", "OBRPORAUCP=0,75");
          Assert.Contains("The record was added", page.Messages);
          page.Press("ENTER", "OBRID=OB2", "OBRNRO=7", "OBRRAZONSO=Otra", "OBRDEPARTA=19", "OBRPORAUC=1,05");
@@ -38,7 +38,7 @@ namespace ObrasTests
          Assert.Equal("8", first["obrdigcont"]);
          Assert.Equal("16", first["obrdeparta"]);
          Assert.Equal("PIN", first["obrpinfoce"]);
-         Assert.Equal("a@b.uy", first["obremail"]);
+         Assert.Equal("Ana <a@b.uy>", first["obremail"]);
          Assert.Equal("Ana", first["obrpercont"]);
          Assert.Equal(12.5m, first["obrporauc"]);
          Assert.Equal(999.99m, first["obrporccm"]);
@@ -53,6 +53,9 @@ namespace ObrasTests
          Assert.False(page.IsDisabled("BTN_GET"));
          page.Press("GET", "OBRID=OB1").Press("ENTER", "OBRRAZONSO=Uno SA");
          Assert.Contains("The record was updated", page.Messages);
+         Assert.Equal("Uno SA", Db.Row("OB1")["obrrazonso"]);
+         page.Press("GET", "OBRID=OB1").Press("ENTER", "OBRID=OB3").Press("ENTER", "OBRID=OB1");
+         Assert.Contains("Get the record before you change its key", page.Messages);
          Assert.Equal("Uno SA", Db.Row("OB1")["obrrazonso"]);
       }
 

@@ -14,11 +14,17 @@ namespace ObrasTests
          Assert.True(page.IsDisabled("OBRNRO"));
          Assert.False(page.IsDisabled("OBRID"));
 
-         page.Press("GET", "OBRID=B2").Press("ENTER");
+         page.Press("GET", "OBRID=B2").Press("CHECK");
+         Assert.Equal("2", page.Shown("OBRNRO"));
+         page.Press("ENTER");
          Assert.Contains("The record was deleted", page.Messages);
          Assert.Equal("A1,C3", Db.Keys());
          Assert.Equal("C3", page.Fields["OBRID"]);
          Assert.Equal("3", page.Shown("OBRNRO"));
+
+         page.Press("ENTER", "OBRID=ZZ");
+         Assert.Contains("No record was found with that key", page.Messages);
+         Assert.Equal("A1,C3", Db.Keys());
       }
 
       [Fact]
@@ -56,6 +62,10 @@ namespace ObrasTests
 
          page.Open().Press("GET", "OBRID=A1");
          Assert.Equal(HttpStatusCode.Forbidden, page.Press("ENTER", "Mode=DLT").Status);
+
+         page.Open().Press("GET", "OBRID=A1");
+         page.SessionCookie.Value = "x";
+         Assert.Equal(HttpStatusCode.Forbidden, page.Press("ENTER", "OBRID=NEW", "OBRNRO=6").Status);
 
          page.Open().Press("GET", "OBRID=A1");
          page.SessionCookie.Expired = true;

@@ -22,7 +22,7 @@ namespace ObrasTests
             Assert.Equal(expected[i], page.Fields[fields[i]]);
          Assert.Empty(page.Messages);
 
-         page.Press("GET", "OBRID=A1");
+         page.Press("GET", "OBRID=A1", "OBRESTADO=12");
          Assert.Equal("1", page.Fields["OBRNRO"]);
          Assert.Equal("Razon A1", page.Fields["OBRRAZONSO"]);
          Assert.Equal("3", page.Fields["OBRDEPARTA"]);

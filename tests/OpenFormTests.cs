@@ -23,6 +23,7 @@ namespace ObrasTests
          foreach (string caption in new[] { "First", "Previous", "Next", "Last", "Select", "Get", "Confirm", "Check", "Cancel", "Help" })
             Assert.Contains(">" + caption + "</button>", page.Html);
          Assert.DoesNotContain(">Delete</button>", page.Html);
+         Assert.Contains("value=\"EENTER.\"", Regex.Match(page.Html, "<button type=\"submit\"[^>]*>").Value);
          foreach (string hidden in new[] { "Z866ObrId", "Z889ObrPorAucP", "IsConfirmed", "IsModified", "Mode", "vOBRID", "vMODE", "hsh" })
             Assert.True(page.Fields.ContainsKey(hidden), hidden);
       }
