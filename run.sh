@@ -58,8 +58,8 @@ case "${1:-}" in
    start) start ;;
    stop) stop ;;
    test)
-      start
       trap stop EXIT
+      start
       set +e
       OBRAS_URL="http://127.0.0.1:$PORT/tobras.aspx" GX_CONNECTION_DEFAULT="$CONNECTION" \
          dotnet test tests/ObrasTests.csproj -nologo | tee "$RUN/test.log"
