@@ -40,10 +40,8 @@ namespace GeneXus.Http
       {
          context.HttpContext = httpContext;
          string session = context.GetCookie("GX_SESSION_ID");
-         if (context.GetRequestMethod() == "GET" && !SessionKey.IsValid(session))
-            context.SetCookie("GX_SESSION_ID", SessionKey.NewCookieValue());
-         else if (session.Length > 0 && !SessionKey.IsValid(session))
-            context.SetCookie("GX_SESSION_ID", "");
+         if (!SessionKey.IsValid(session) && (session.Length > 0 || context.GetRequestMethod() == "GET"))
+            context.SetCookie("GX_SESSION_ID", context.GetRequestMethod() == "GET" ? SessionKey.NewCookieValue() : "");
          string first = GetFirstPar("");
          if (first == "gxfullajaxEvt" || first == "gxajaxEvt")
             ExecuteAjaxEvent(first == "gxfullajaxEvt");
