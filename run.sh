@@ -20,6 +20,8 @@ build() {
 }
 
 database() {
+   # a socket lock left by a server that no longer runs (a machine restored from an image) stops the start
+   pg_isready -q || rm -f /var/run/postgresql/.s.PGSQL.5432.lock
    service postgresql start >/dev/null
    until su postgres -c "psql -qtAc 'SELECT 1'" >/dev/null 2>&1; do sleep 1; done
    su postgres -c "psql -qtAc \"SELECT 1 FROM pg_roles WHERE rolname='obras'\"" | grep -q 1 ||
