@@ -27,7 +27,7 @@ namespace GeneXus.Programs
 			Form.Headerrawhtml = "";
 			Form.Background = "" ;
 			Form.Textcolor = 0 ;
-			Form.Backcolor = (int)(0xFFFFFF) ;
+			Form.Backcolor = 0xFFFFFF ;
 			Form.Caption = "Obras" ;
 			bttBtn_help_Visible = 1 ;
 			bttBtn_delete_Enabled = 0 ;
@@ -38,78 +38,78 @@ namespace GeneXus.Programs
 			bttBtn_enter_Enabled = 1 ;
 			bttBtn_enter_Visible = 1 ;
 			edtObrPorAucP_Jsonclick = "" ;
-			edtObrPorAucP_Backcolor = (int)(0xFFFFFF) ;
+			edtObrPorAucP_Backcolor = 0xFFFFFF ;
 			edtObrPorAucP_Enabled = 1 ;
 			edtObrPorCCM_Jsonclick = "" ;
-			edtObrPorCCM_Backcolor = (int)(0xFFFFFF) ;
+			edtObrPorCCM_Backcolor = 0xFFFFFF ;
 			edtObrPorCCM_Enabled = 1 ;
 			edtObrPorAUC_Jsonclick = "" ;
-			edtObrPorAUC_Backcolor = (int)(0xFFFFFF) ;
+			edtObrPorAUC_Backcolor = 0xFFFFFF ;
 			edtObrPorAUC_Enabled = 1 ;
 			edtObrPerCont_Jsonclick = "" ;
-			edtObrPerCont_Backcolor = (int)(0xFFFFFF) ;
+			edtObrPerCont_Backcolor = 0xFFFFFF ;
 			edtObrPerCont_Enabled = 1 ;
 			edtObrEMail_Jsonclick = "" ;
-			edtObrEMail_Backcolor = (int)(0xFFFFFF) ;
+			edtObrEMail_Backcolor = 0xFFFFFF ;
 			edtObrEMail_Enabled = 1 ;
 			edtObrPinFoce_Jsonclick = "" ;
-			edtObrPinFoce_Backcolor = (int)(0xFFFFFF) ;
+			edtObrPinFoce_Backcolor = 0xFFFFFF ;
 			edtObrPinFoce_Enabled = 1 ;
 			cmbObrDeparta_Jsonclick = "" ;
 			cmbObrDeparta.Enabled = 1 ;
-			cmbObrDeparta.BackColor = (int)(0xFFFFFF) ;
+			cmbObrDeparta.BackColor = 0xFFFFFF ;
 			edtObrDigCont_Jsonclick = "" ;
-			edtObrDigCont_Backcolor = (int)(0xFFFFFF) ;
+			edtObrDigCont_Backcolor = 0xFFFFFF ;
 			edtObrDigCont_Enabled = 1 ;
 			edtObrForma_Jsonclick = "" ;
-			edtObrForma_Backcolor = (int)(0xFFFFFF) ;
+			edtObrForma_Backcolor = 0xFFFFFF ;
 			edtObrForma_Enabled = 1 ;
 			edtObrCiuuTit_Jsonclick = "" ;
-			edtObrCiuuTit_Backcolor = (int)(0xFFFFFF) ;
+			edtObrCiuuTit_Backcolor = 0xFFFFFF ;
 			edtObrCiuuTit_Enabled = 1 ;
 			edtObrTipoVen_Jsonclick = "" ;
-			edtObrTipoVen_Backcolor = (int)(0xFFFFFF) ;
+			edtObrTipoVen_Backcolor = 0xFFFFFF ;
 			edtObrTipoVen_Enabled = 1 ;
 			edtObrCodApor_Jsonclick = "" ;
-			edtObrCodApor_Backcolor = (int)(0xFFFFFF) ;
+			edtObrCodApor_Backcolor = 0xFFFFFF ;
 			edtObrCodApor_Enabled = 1 ;
 			edtObrFaxTit_Jsonclick = "" ;
-			edtObrFaxTit_Backcolor = (int)(0xFFFFFF) ;
+			edtObrFaxTit_Backcolor = 0xFFFFFF ;
 			edtObrFaxTit_Enabled = 1 ;
 			edtObrTelTit_Jsonclick = "" ;
-			edtObrTelTit_Backcolor = (int)(0xFFFFFF) ;
+			edtObrTelTit_Backcolor = 0xFFFFFF ;
 			edtObrTelTit_Enabled = 1 ;
 			edtObrDireccT_Jsonclick = "" ;
-			edtObrDireccT_Backcolor = (int)(0xFFFFFF) ;
+			edtObrDireccT_Backcolor = 0xFFFFFF ;
 			edtObrDireccT_Enabled = 1 ;
 			edtObrRazonSo_Jsonclick = "" ;
-			edtObrRazonSo_Backcolor = (int)(0xFFFFFF) ;
+			edtObrRazonSo_Backcolor = 0xFFFFFF ;
 			edtObrRazonSo_Enabled = 1 ;
 			edtObrTipoCon_Jsonclick = "" ;
-			edtObrTipoCon_Backcolor = (int)(0xFFFFFF) ;
+			edtObrTipoCon_Backcolor = 0xFFFFFF ;
 			edtObrTipoCon_Enabled = 1 ;
 			edtObrTipoApo_Jsonclick = "" ;
-			edtObrTipoApo_Backcolor = (int)(0xFFFFFF) ;
+			edtObrTipoApo_Backcolor = 0xFFFFFF ;
 			edtObrTipoApo_Enabled = 1 ;
 			edtObrNroCont_Jsonclick = "" ;
-			edtObrNroCont_Backcolor = (int)(0xFFFFFF) ;
+			edtObrNroCont_Backcolor = 0xFFFFFF ;
 			edtObrNroCont_Enabled = 1 ;
 			edtObrNroEmpr_Jsonclick = "" ;
-			edtObrNroEmpr_Backcolor = (int)(0xFFFFFF) ;
+			edtObrNroEmpr_Backcolor = 0xFFFFFF ;
 			edtObrNroEmpr_Enabled = 1 ;
 			edtObrDireccO_Jsonclick = "" ;
-			edtObrDireccO_Backcolor = (int)(0xFFFFFF) ;
+			edtObrDireccO_Backcolor = 0xFFFFFF ;
 			edtObrDireccO_Enabled = 1 ;
 			edtObrEstado_Jsonclick = "" ;
-			edtObrEstado_Backcolor = (int)(0xFFFFFF) ;
+			edtObrEstado_Backcolor = 0xFFFFFF ;
 			edtObrEstado_Enabled = 1 ;
 			edtObrNro_Jsonclick = "" ;
-			edtObrNro_Backcolor = (int)(0xFFFFFF) ;
+			edtObrNro_Backcolor = 0xFFFFFF ;
 			edtObrNro_Enabled = 1 ;
 			bttBtn_get_Enabled = 1 ;
 			bttBtn_get_Visible = 1 ;
 			edtObrId_Jsonclick = "" ;
-			edtObrId_Backcolor = (int)(0xFFFFFF) ;
+			edtObrId_Backcolor = 0xFFFFFF ;
 			edtObrId_Enabled = 1 ;
 			bttBtn_select_Visible = 1 ;
 			bttBtn_last_Visible = 1 ;
@@ -160,22 +160,22 @@ namespace GeneXus.Programs
 
 		protected bool IsIns()
 		{
-			return (StringUtil.StrCmp(Gx_mode, "INS")==0) ? true : false;
+			return StringUtil.StrCmp(Gx_mode, "INS")==0;
 		}
 
 		protected bool IsDlt()
 		{
-			return (StringUtil.StrCmp(Gx_mode, "DLT")==0) ? true : false;
+			return StringUtil.StrCmp(Gx_mode, "DLT")==0;
 		}
 
 		protected bool IsUpd()
 		{
-			return (StringUtil.StrCmp(Gx_mode, "UPD")==0) ? true : false;
+			return StringUtil.StrCmp(Gx_mode, "UPD")==0;
 		}
 
 		protected bool IsDsp()
 		{
-			return (StringUtil.StrCmp(Gx_mode, "DSP")==0) ? true : false;
+			return StringUtil.StrCmp(Gx_mode, "DSP")==0;
 		}
 
 		public override bool SupportAjaxEvent()

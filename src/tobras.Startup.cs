@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
                 Gx_mode = cgiGet("Mode");
                 A866ObrId = GeneXus.Utils.StringUtil.Upper(cgiGet(edtObrId_Internalname));
                 AssignAttri("", false, "A866ObrId", A866ObrId);
-                if (context.localUtil.CToN(cgiGet(edtObrNro_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrNro_Internalname), ",", ".") > Convert.ToDecimal(999999999999L)) {
+                if (context.localUtil.CToN(cgiGet(edtObrNro_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrNro_Internalname), ",", ".") > 999999999999L) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRNRO");
                     AnyError = 1;
                     GX_FocusControl = edtObrNro_Internalname;
@@ -69,7 +69,7 @@ namespace GeneXus.Programs {
                     n867ObrNro = false;
                     AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr((decimal)(A867ObrNro), 12, 0));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", ".") > Convert.ToDecimal(9)) {
+                if (context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", ".") > 9) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRESTADO");
                     AnyError = 1;
                     GX_FocusControl = edtObrEstado_Internalname;
@@ -89,7 +89,7 @@ namespace GeneXus.Programs {
                 A870ObrNroEmpr = cgiGet(edtObrNroEmpr_Internalname);
                 n870ObrNroEmpr = false;
                 AssignAttri("", false, "A870ObrNroEmpr", A870ObrNroEmpr);
-                if (context.localUtil.CToN(cgiGet(edtObrNroCont_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrNroCont_Internalname), ",", ".") > Convert.ToDecimal(99999999999999L)) {
+                if (context.localUtil.CToN(cgiGet(edtObrNroCont_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrNroCont_Internalname), ",", ".") > 99999999999999L) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRNROCONT");
                     AnyError = 1;
                     GX_FocusControl = edtObrNroCont_Internalname;
@@ -103,7 +103,7 @@ namespace GeneXus.Programs {
                     n871ObrNroCont = false;
                     AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr((decimal)(A871ObrNroCont), 14, 0));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", ".") > Convert.ToDecimal(99999)) {
+                if (context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", ".") > 99999) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRTIPOAPO");
                     AnyError = 1;
                     GX_FocusControl = edtObrTipoApo_Internalname;
@@ -117,7 +117,7 @@ namespace GeneXus.Programs {
                     n872ObrTipoApo = false;
                     AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr((decimal)(A872ObrTipoApo), 5, 0));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", ".") > Convert.ToDecimal(999)) {
+                if (context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", ".") > 999) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRTIPOCON");
                     AnyError = 1;
                     GX_FocusControl = edtObrTipoCon_Internalname;
@@ -143,7 +143,7 @@ namespace GeneXus.Programs {
                 A877ObrFaxTit = cgiGet(edtObrFaxTit_Internalname);
                 n877ObrFaxTit = false;
                 AssignAttri("", false, "A877ObrFaxTit", A877ObrFaxTit);
-                if (context.localUtil.CToN(cgiGet(edtObrCodApor_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrCodApor_Internalname), ",", ".") > Convert.ToDecimal(9)) {
+                if (context.localUtil.CToN(cgiGet(edtObrCodApor_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrCodApor_Internalname), ",", ".") > 9) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRCODAPOR");
                     AnyError = 1;
                     GX_FocusControl = edtObrCodApor_Internalname;
@@ -157,7 +157,7 @@ namespace GeneXus.Programs {
                     n878ObrCodApor = false;
                     AssignAttri("", false, "A878ObrCodApor", StringUtil.Str((decimal)(A878ObrCodApor), 1, 0));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", ".") > Convert.ToDecimal(99999)) {
+                if (context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", ".") > 99999) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRTIPOVEN");
                     AnyError = 1;
                     GX_FocusControl = edtObrTipoVen_Internalname;
@@ -171,7 +171,7 @@ namespace GeneXus.Programs {
                     n879ObrTipoVen = false;
                     AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr((decimal)(A879ObrTipoVen), 5, 0));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", ".") > Convert.ToDecimal(9999999999L)) {
+                if (context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", ".") > 9999999999L) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRCIUUTIT");
                     AnyError = 1;
                     GX_FocusControl = edtObrCiuuTit_Internalname;
@@ -185,7 +185,7 @@ namespace GeneXus.Programs {
                     n880ObrCiuuTit = false;
                     AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr((decimal)(A880ObrCiuuTit), 10, 0));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", ".") > Convert.ToDecimal(9)) {
+                if (context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", ".") > 9) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRFORMA");
                     AnyError = 1;
                     GX_FocusControl = edtObrForma_Internalname;
@@ -215,7 +215,7 @@ namespace GeneXus.Programs {
                 A886ObrPerCont = cgiGet(edtObrPerCont_Internalname);
                 n886ObrPerCont = false;
                 AssignAttri("", false, "A886ObrPerCont", A886ObrPerCont);
-                if (context.localUtil.CToN(cgiGet(edtObrPorAUC_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrPorAUC_Internalname), ",", ".") > new decimal(9999, 0, 0, false, 2)) {
+                if (context.localUtil.CToN(cgiGet(edtObrPorAUC_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrPorAUC_Internalname), ",", ".") > 99.99m) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRPORAUC");
                     AnyError = 1;
                     GX_FocusControl = edtObrPorAUC_Internalname;
@@ -229,7 +229,7 @@ namespace GeneXus.Programs {
                     n887ObrPorAUC = false;
                     AssignAttri("", false, "A887ObrPorAUC", StringUtil.LTrimStr(A887ObrPorAUC, 5, 2));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrPorCCM_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrPorCCM_Internalname), ",", ".") > new decimal(99999, 0, 0, false, 2)) {
+                if (context.localUtil.CToN(cgiGet(edtObrPorCCM_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrPorCCM_Internalname), ",", ".") > 999.99m) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRPORCCM");
                     AnyError = 1;
                     GX_FocusControl = edtObrPorCCM_Internalname;
@@ -243,7 +243,7 @@ namespace GeneXus.Programs {
                     n888ObrPorCCM = false;
                     AssignAttri("", false, "A888ObrPorCCM", StringUtil.LTrimStr(A888ObrPorCCM, 6, 2));
                 }
-                if (context.localUtil.CToN(cgiGet(edtObrPorAucP_Internalname), ",", ".") < Convert.ToDecimal(0) || context.localUtil.CToN(cgiGet(edtObrPorAucP_Internalname), ",", ".") > new decimal(9999, 0, 0, false, 2)) {
+                if (context.localUtil.CToN(cgiGet(edtObrPorAucP_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrPorAucP_Internalname), ",", ".") > 99.99m) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRPORAUCP");
                     AnyError = 1;
                     GX_FocusControl = edtObrPorAucP_Internalname;
