@@ -23,7 +23,6 @@ using GeneXus.Storage;
 using GeneXus.Utils;
 using GeneXus.Web.Security;
 using GeneXus.XML;
-using GeneXus.Http.Server;
 namespace GeneXus.Programs {
    public partial class tobras : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
