@@ -231,17 +231,17 @@ namespace GeneXus.Http
 
    public class GXMeta
    {
-      private readonly List<string[]> Items = new List<string[]>();
+      private readonly List<string[]> items = new List<string[]>();
 
       public void addItem(string name, string content, int type)
       {
-         Items.Add(new string[] { name, content });
+         items.Add(new string[] { name, content });
       }
 
       public string ToHtml()
       {
          string html = "";
-         foreach (string[] item in Items)
+         foreach (string[] item in items)
             html += "<meta name=\"" + HttpUtility.HtmlAttributeEncode(item[0]) + "\" content=\"" + HttpUtility.HtmlAttributeEncode(item[1]) + "\"/>";
          return html;
       }
