@@ -18,7 +18,7 @@ namespace GeneXus.Programs
          nKeyPressed = 2;
          /* Clear confirmation flag. */
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          ScanStart1Q62( ) ;
          if ( RcdFound62 == 0 )
          {
@@ -37,7 +37,7 @@ namespace GeneXus.Programs
          nKeyPressed = 2;
          /* Clear confirmation flag. */
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          move_previous( ) ;
          if ( RcdFound62 == 0 )
          {
@@ -55,7 +55,7 @@ namespace GeneXus.Programs
          nKeyPressed = 2;
          /* Clear confirmation flag. */
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          move_next( ) ;
          if ( RcdFound62 == 0 )
          {
@@ -73,7 +73,7 @@ namespace GeneXus.Programs
          nKeyPressed = 2;
          /* Clear confirmation flag. */
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          ScanStart1Q62( ) ;
          if ( RcdFound62 == 0 )
          {

@@ -115,7 +115,7 @@ namespace GeneXus.Programs {
       protected void standaloneNotModal( )
       {
          bttBtn_delete_Enabled = 0;
-         AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Enabled), 5, 0), true);
+         AssignProp("", false, bttBtn_delete_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_delete_Enabled, 5, 0), true);
       }
 
       protected void standaloneModal( )
@@ -123,32 +123,32 @@ namespace GeneXus.Programs {
          if ( IsIns( )  )
          {
             bttBtn_get_Enabled = 0;
-            AssignProp("", false, bttBtn_get_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_get_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_get_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_get_Enabled, 5, 0), true);
          }
          else
          {
             bttBtn_get_Enabled = 1;
-            AssignProp("", false, bttBtn_get_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_get_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_get_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_get_Enabled, 5, 0), true);
          }
          if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
          {
             bttBtn_enter_Enabled = 0;
-            AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
          }
          else
          {
             bttBtn_enter_Enabled = 1;
-            AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
          }
          if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
          {
             bttBtn_check_Enabled = 0;
-            AssignProp("", false, bttBtn_check_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_check_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_check_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_check_Enabled, 5, 0), true);
          }
          else
          {
             bttBtn_check_Enabled = 1;
-            AssignProp("", false, bttBtn_check_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_check_Enabled), 5, 0), true);
+            AssignProp("", false, bttBtn_check_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_check_Enabled, 5, 0), true);
          }
       }
 
@@ -161,10 +161,10 @@ namespace GeneXus.Programs {
             RcdFound62 = 1;
             A867ObrNro = T001Q4_A867ObrNro[0];
             n867ObrNro = T001Q4_n867ObrNro[0];
-            AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr( (decimal)(A867ObrNro), 12, 0));
+            AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr( A867ObrNro, 12, 0));
             A868ObrEstado = T001Q4_A868ObrEstado[0];
             n868ObrEstado = T001Q4_n868ObrEstado[0];
-            AssignAttri("", false, "A868ObrEstado", StringUtil.Str( (decimal)(A868ObrEstado), 1, 0));
+            AssignAttri("", false, "A868ObrEstado", StringUtil.Str( A868ObrEstado, 1, 0));
             A869ObrDireccO = T001Q4_A869ObrDireccO[0];
             n869ObrDireccO = T001Q4_n869ObrDireccO[0];
             AssignAttri("", false, "A869ObrDireccO", A869ObrDireccO);
@@ -173,13 +173,13 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "A870ObrNroEmpr", A870ObrNroEmpr);
             A871ObrNroCont = T001Q4_A871ObrNroCont[0];
             n871ObrNroCont = T001Q4_n871ObrNroCont[0];
-            AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr( (decimal)(A871ObrNroCont), 14, 0));
+            AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr( A871ObrNroCont, 14, 0));
             A872ObrTipoApo = T001Q4_A872ObrTipoApo[0];
             n872ObrTipoApo = T001Q4_n872ObrTipoApo[0];
-            AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr( (decimal)(A872ObrTipoApo), 5, 0));
+            AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr( A872ObrTipoApo, 5, 0));
             A873ObrTipoCon = T001Q4_A873ObrTipoCon[0];
             n873ObrTipoCon = T001Q4_n873ObrTipoCon[0];
-            AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr( (decimal)(A873ObrTipoCon), 3, 0));
+            AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr( A873ObrTipoCon, 3, 0));
             A874ObrRazonSo = T001Q4_A874ObrRazonSo[0];
             n874ObrRazonSo = T001Q4_n874ObrRazonSo[0];
             AssignAttri("", false, "A874ObrRazonSo", A874ObrRazonSo);
@@ -194,16 +194,16 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "A877ObrFaxTit", A877ObrFaxTit);
             A878ObrCodApor = T001Q4_A878ObrCodApor[0];
             n878ObrCodApor = T001Q4_n878ObrCodApor[0];
-            AssignAttri("", false, "A878ObrCodApor", StringUtil.Str( (decimal)(A878ObrCodApor), 1, 0));
+            AssignAttri("", false, "A878ObrCodApor", StringUtil.Str( A878ObrCodApor, 1, 0));
             A879ObrTipoVen = T001Q4_A879ObrTipoVen[0];
             n879ObrTipoVen = T001Q4_n879ObrTipoVen[0];
-            AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr( (decimal)(A879ObrTipoVen), 5, 0));
+            AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr( A879ObrTipoVen, 5, 0));
             A880ObrCiuuTit = T001Q4_A880ObrCiuuTit[0];
             n880ObrCiuuTit = T001Q4_n880ObrCiuuTit[0];
-            AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr( (decimal)(A880ObrCiuuTit), 10, 0));
+            AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr( A880ObrCiuuTit, 10, 0));
             A881ObrForma = T001Q4_A881ObrForma[0];
             n881ObrForma = T001Q4_n881ObrForma[0];
-            AssignAttri("", false, "A881ObrForma", StringUtil.Str( (decimal)(A881ObrForma), 1, 0));
+            AssignAttri("", false, "A881ObrForma", StringUtil.Str( A881ObrForma, 1, 0));
             A882ObrDigCont = T001Q4_A882ObrDigCont[0];
             n882ObrDigCont = T001Q4_n882ObrDigCont[0];
             AssignAttri("", false, "A882ObrDigCont", A882ObrDigCont);
@@ -280,10 +280,10 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "A866ObrId", A866ObrId);
             A867ObrNro = T001Q3_A867ObrNro[0];
             n867ObrNro = T001Q3_n867ObrNro[0];
-            AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr( (decimal)(A867ObrNro), 12, 0));
+            AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr( A867ObrNro, 12, 0));
             A868ObrEstado = T001Q3_A868ObrEstado[0];
             n868ObrEstado = T001Q3_n868ObrEstado[0];
-            AssignAttri("", false, "A868ObrEstado", StringUtil.Str( (decimal)(A868ObrEstado), 1, 0));
+            AssignAttri("", false, "A868ObrEstado", StringUtil.Str( A868ObrEstado, 1, 0));
             A869ObrDireccO = T001Q3_A869ObrDireccO[0];
             n869ObrDireccO = T001Q3_n869ObrDireccO[0];
             AssignAttri("", false, "A869ObrDireccO", A869ObrDireccO);
@@ -292,13 +292,13 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "A870ObrNroEmpr", A870ObrNroEmpr);
             A871ObrNroCont = T001Q3_A871ObrNroCont[0];
             n871ObrNroCont = T001Q3_n871ObrNroCont[0];
-            AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr( (decimal)(A871ObrNroCont), 14, 0));
+            AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr( A871ObrNroCont, 14, 0));
             A872ObrTipoApo = T001Q3_A872ObrTipoApo[0];
             n872ObrTipoApo = T001Q3_n872ObrTipoApo[0];
-            AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr( (decimal)(A872ObrTipoApo), 5, 0));
+            AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr( A872ObrTipoApo, 5, 0));
             A873ObrTipoCon = T001Q3_A873ObrTipoCon[0];
             n873ObrTipoCon = T001Q3_n873ObrTipoCon[0];
-            AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr( (decimal)(A873ObrTipoCon), 3, 0));
+            AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr( A873ObrTipoCon, 3, 0));
             A874ObrRazonSo = T001Q3_A874ObrRazonSo[0];
             n874ObrRazonSo = T001Q3_n874ObrRazonSo[0];
             AssignAttri("", false, "A874ObrRazonSo", A874ObrRazonSo);
@@ -313,16 +313,16 @@ namespace GeneXus.Programs {
             AssignAttri("", false, "A877ObrFaxTit", A877ObrFaxTit);
             A878ObrCodApor = T001Q3_A878ObrCodApor[0];
             n878ObrCodApor = T001Q3_n878ObrCodApor[0];
-            AssignAttri("", false, "A878ObrCodApor", StringUtil.Str( (decimal)(A878ObrCodApor), 1, 0));
+            AssignAttri("", false, "A878ObrCodApor", StringUtil.Str( A878ObrCodApor, 1, 0));
             A879ObrTipoVen = T001Q3_A879ObrTipoVen[0];
             n879ObrTipoVen = T001Q3_n879ObrTipoVen[0];
-            AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr( (decimal)(A879ObrTipoVen), 5, 0));
+            AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr( A879ObrTipoVen, 5, 0));
             A880ObrCiuuTit = T001Q3_A880ObrCiuuTit[0];
             n880ObrCiuuTit = T001Q3_n880ObrCiuuTit[0];
-            AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr( (decimal)(A880ObrCiuuTit), 10, 0));
+            AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr( A880ObrCiuuTit, 10, 0));
             A881ObrForma = T001Q3_A881ObrForma[0];
             n881ObrForma = T001Q3_n881ObrForma[0];
-            AssignAttri("", false, "A881ObrForma", StringUtil.Str( (decimal)(A881ObrForma), 1, 0));
+            AssignAttri("", false, "A881ObrForma", StringUtil.Str( A881ObrForma, 1, 0));
             A882ObrDigCont = T001Q3_A882ObrDigCont[0];
             n882ObrDigCont = T001Q3_n882ObrDigCont[0];
             AssignAttri("", false, "A882ObrDigCont", A882ObrDigCont);
@@ -553,7 +553,7 @@ namespace GeneXus.Programs {
       {
          nKeyPressed = 3;
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          GetKey1Q62( ) ;
          if ( RcdFound62 == 1 )
          {
@@ -614,7 +614,7 @@ namespace GeneXus.Programs {
       {
          CONFIRM_1Q0( ) ;
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
       }
 
       protected void update_Check( )
@@ -631,7 +631,7 @@ namespace GeneXus.Programs {
       {
          nKeyPressed = 2;
          IsConfirmed = 0;
-         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+         AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
          getEqualNoModal( ) ;
          if ( RcdFound62 == 0 )
          {

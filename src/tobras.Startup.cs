@@ -63,11 +63,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A867ObrNro = 0;
                     n867ObrNro = false;
-                    AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr((decimal)(A867ObrNro), 12, 0));
+                    AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr(A867ObrNro, 12, 0));
                 } else {
                     A867ObrNro = (long)(context.localUtil.CToN(cgiGet(edtObrNro_Internalname), ",", "."));
                     n867ObrNro = false;
-                    AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr((decimal)(A867ObrNro), 12, 0));
+                    AssignAttri("", false, "A867ObrNro", StringUtil.LTrimStr(A867ObrNro, 12, 0));
                 }
                 if (context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", ".") > 9) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRESTADO");
@@ -77,11 +77,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A868ObrEstado = 0;
                     n868ObrEstado = false;
-                    AssignAttri("", false, "A868ObrEstado", StringUtil.Str((decimal)(A868ObrEstado), 1, 0));
+                    AssignAttri("", false, "A868ObrEstado", StringUtil.Str(A868ObrEstado, 1, 0));
                 } else {
                     A868ObrEstado = (short)(context.localUtil.CToN(cgiGet(edtObrEstado_Internalname), ",", "."));
                     n868ObrEstado = false;
-                    AssignAttri("", false, "A868ObrEstado", StringUtil.Str((decimal)(A868ObrEstado), 1, 0));
+                    AssignAttri("", false, "A868ObrEstado", StringUtil.Str(A868ObrEstado, 1, 0));
                 }
                 A869ObrDireccO = cgiGet(edtObrDireccO_Internalname);
                 n869ObrDireccO = false;
@@ -97,11 +97,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A871ObrNroCont = 0;
                     n871ObrNroCont = false;
-                    AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr((decimal)(A871ObrNroCont), 14, 0));
+                    AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr(A871ObrNroCont, 14, 0));
                 } else {
                     A871ObrNroCont = (long)(context.localUtil.CToN(cgiGet(edtObrNroCont_Internalname), ",", "."));
                     n871ObrNroCont = false;
-                    AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr((decimal)(A871ObrNroCont), 14, 0));
+                    AssignAttri("", false, "A871ObrNroCont", StringUtil.LTrimStr(A871ObrNroCont, 14, 0));
                 }
                 if (context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", ".") > 99999) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRTIPOAPO");
@@ -111,11 +111,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A872ObrTipoApo = 0;
                     n872ObrTipoApo = false;
-                    AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr((decimal)(A872ObrTipoApo), 5, 0));
+                    AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr(A872ObrTipoApo, 5, 0));
                 } else {
                     A872ObrTipoApo = (int)(context.localUtil.CToN(cgiGet(edtObrTipoApo_Internalname), ",", "."));
                     n872ObrTipoApo = false;
-                    AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr((decimal)(A872ObrTipoApo), 5, 0));
+                    AssignAttri("", false, "A872ObrTipoApo", StringUtil.LTrimStr(A872ObrTipoApo, 5, 0));
                 }
                 if (context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", ".") > 999) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRTIPOCON");
@@ -125,11 +125,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A873ObrTipoCon = 0;
                     n873ObrTipoCon = false;
-                    AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr((decimal)(A873ObrTipoCon), 3, 0));
+                    AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr(A873ObrTipoCon, 3, 0));
                 } else {
                     A873ObrTipoCon = (short)(context.localUtil.CToN(cgiGet(edtObrTipoCon_Internalname), ",", "."));
                     n873ObrTipoCon = false;
-                    AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr((decimal)(A873ObrTipoCon), 3, 0));
+                    AssignAttri("", false, "A873ObrTipoCon", StringUtil.LTrimStr(A873ObrTipoCon, 3, 0));
                 }
                 A874ObrRazonSo = cgiGet(edtObrRazonSo_Internalname);
                 n874ObrRazonSo = false;
@@ -151,11 +151,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A878ObrCodApor = 0;
                     n878ObrCodApor = false;
-                    AssignAttri("", false, "A878ObrCodApor", StringUtil.Str((decimal)(A878ObrCodApor), 1, 0));
+                    AssignAttri("", false, "A878ObrCodApor", StringUtil.Str(A878ObrCodApor, 1, 0));
                 } else {
                     A878ObrCodApor = (short)(context.localUtil.CToN(cgiGet(edtObrCodApor_Internalname), ",", "."));
                     n878ObrCodApor = false;
-                    AssignAttri("", false, "A878ObrCodApor", StringUtil.Str((decimal)(A878ObrCodApor), 1, 0));
+                    AssignAttri("", false, "A878ObrCodApor", StringUtil.Str(A878ObrCodApor, 1, 0));
                 }
                 if (context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", ".") > 99999) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRTIPOVEN");
@@ -165,11 +165,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A879ObrTipoVen = 0;
                     n879ObrTipoVen = false;
-                    AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr((decimal)(A879ObrTipoVen), 5, 0));
+                    AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr(A879ObrTipoVen, 5, 0));
                 } else {
                     A879ObrTipoVen = (int)(context.localUtil.CToN(cgiGet(edtObrTipoVen_Internalname), ",", "."));
                     n879ObrTipoVen = false;
-                    AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr((decimal)(A879ObrTipoVen), 5, 0));
+                    AssignAttri("", false, "A879ObrTipoVen", StringUtil.LTrimStr(A879ObrTipoVen, 5, 0));
                 }
                 if (context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", ".") > 9999999999L) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRCIUUTIT");
@@ -179,11 +179,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A880ObrCiuuTit = 0;
                     n880ObrCiuuTit = false;
-                    AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr((decimal)(A880ObrCiuuTit), 10, 0));
+                    AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr(A880ObrCiuuTit, 10, 0));
                 } else {
                     A880ObrCiuuTit = (long)(context.localUtil.CToN(cgiGet(edtObrCiuuTit_Internalname), ",", "."));
                     n880ObrCiuuTit = false;
-                    AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr((decimal)(A880ObrCiuuTit), 10, 0));
+                    AssignAttri("", false, "A880ObrCiuuTit", StringUtil.LTrimStr(A880ObrCiuuTit, 10, 0));
                 }
                 if (context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", ".") < 0 || context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", ".") > 9) {
                     GX_msglist.addItem(context.GetMessage("GXM_badnum", ""), 1, "OBRFORMA");
@@ -193,11 +193,11 @@ namespace GeneXus.Programs {
                     wbErr = true;
                     A881ObrForma = 0;
                     n881ObrForma = false;
-                    AssignAttri("", false, "A881ObrForma", StringUtil.Str((decimal)(A881ObrForma), 1, 0));
+                    AssignAttri("", false, "A881ObrForma", StringUtil.Str(A881ObrForma, 1, 0));
                 } else {
                     A881ObrForma = (short)(context.localUtil.CToN(cgiGet(edtObrForma_Internalname), ",", "."));
                     n881ObrForma = false;
-                    AssignAttri("", false, "A881ObrForma", StringUtil.Str((decimal)(A881ObrForma), 1, 0));
+                    AssignAttri("", false, "A881ObrForma", StringUtil.Str(A881ObrForma, 1, 0));
                 }
                 A882ObrDigCont = cgiGet(edtObrDigCont_Internalname);
                 n882ObrDigCont = false;
@@ -266,12 +266,12 @@ namespace GeneXus.Programs {
                 {
                    GXUtil.WriteLogError("tobras:[ SecurityCheckFailed (403 Forbidden) value for]"+forbiddenHiddens.ToJSonString());
                    GxWebError = 1 ;
-                   context.HttpContext.Response.StatusDescription = StringUtil.Str( (decimal)(403), 3, 0) ;
+                   context.HttpContext.Response.StatusDescription = StringUtil.Str( 403, 3, 0) ;
                    context.HttpContext.Response.StatusCode = 403;
                    context.WriteHtmlText( "<title>403 Forbidden</title>") ;
                    context.WriteHtmlText( "<h1>403 Forbidden</h1>") ;
                    context.WriteHtmlText( "<p /><hr />") ;
-                   GXUtil.WriteLog("send_http_error_code " + StringUtil.Str( (decimal)(403), 3, 0));
+                   GXUtil.WriteLog("send_http_error_code " + StringUtil.Str( 403, 3, 0));
                    AnyError = 1 ;
                    return  ;
                 }
@@ -400,15 +400,15 @@ namespace GeneXus.Programs {
 
         protected void disable_std_buttons() {
             bttBtn_delete_Visible = 0;
-            AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Visible), 5, 0), true);
+            AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_delete_Visible, 5, 0), true);
             if ( IsDsp() || IsDlt() )
             {
                bttBtn_delete_Visible = 0;
-               AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_delete_Visible), 5, 0), true);
+               AssignProp("", false, bttBtn_delete_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_delete_Visible, 5, 0), true);
                if ( IsDsp( ) )
                {
                   bttBtn_enter_Visible = 0;
-                  AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+                  AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_enter_Visible, 5, 0), true);
                }
                DisableAttributes1Q62( ) ;
             }
@@ -445,7 +445,7 @@ namespace GeneXus.Programs {
             if ( AnyError == 0 )
             {
                IsConfirmed = 1;
-               AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+               AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
             }
             if ( AnyError == 0 )
             {
