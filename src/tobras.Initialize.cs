@@ -24,7 +24,7 @@ namespace GeneXus.Programs {
       /// </summary>
       public override void initialize()
       {
-         // Every string field is given an empty string rather than left null. The Z fields reset
+         // These string fields are given an empty string rather than left null. The Z fields reset
          // here mirror the text columns of the record (ObrId, addresses, company number, phone,
          // fax, e-mail and so on); no numeric column gets a line in this method.
          sPrefix = "";
