@@ -1,6 +1,6 @@
 /*
- * Sets up the state of the tobras data-entry form. initialize resets every screen, key and work
- * string to empty and creates the one-element arrays that receive each column of a fetched record.
+ * Sets up the state of the tobras data-entry form. initialize resets most screen, key and work
+ * strings to empty and creates the one-element arrays that receive each column of a fetched record.
  * It then builds three data store providers. Only pr_default is handed result buffers, one buffer
  * set per cursor position, so rows read through it land in the T001Q arrays created here. The two
  * helper classes below describe stores with no cursors: they report an empty cursor list, copy no
